@@ -1,0 +1,14 @@
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations;
+
+[DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
+[Migration("20250513144201_AddIsSystemBaseUnitToUOM")]
+public partial class AddIsSystemBaseUnitToUOM : Migration
+{
+
+}

@@ -1,0 +1,15 @@
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    using Microsoft.EntityFrameworkCore;
+    using Microsoft.EntityFrameworkCore.Infrastructure;
+    using Microsoft.EntityFrameworkCore.Migrations;
+    using Shared.Data.DbContexts;
+
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250519141931_AddOperationTypeToDocumentType")]
+    public partial class AddOperationTypeToDocumentType : Migration
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Shared.Data.DbContexts;
+#nullable disable
+namespace Migrations.SqlServer.Data.Migrations
+{
+[DbContext(typeof(AppDbContext))]
+[Migration("20250408154911_AddTerminalPrinters")]
+public partial class AddTerminalPrinters : Migration
+{
+}
+}

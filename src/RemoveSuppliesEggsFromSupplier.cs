@@ -1,0 +1,17 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class RemoveSuppliesEggsFromSupplier : Migration
+    {
+        /// <inheritdoc />
+        public RemoveSuppliesEggsFromSupplier()
+        {
+
+        }
+    }
+}
