@@ -1,4 +1,5 @@
 using System;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Shared.Data.DbContexts;
@@ -79,6 +80,12 @@ public partial class AddHasAccumulatorToEggGrader : Migration
             column: "SpecificFCRTarget",
             value: 1.4699999999999998);
     }
+
+    /// <summary>
+    /// Up's UpdateData calls name no column types; EF takes them from this model.
+    /// </summary>
+    protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        => InsertSupplierReturnIntoDocumentTypeTable.BuildSeededTables(modelBuilder);
 
     #endregion
 }

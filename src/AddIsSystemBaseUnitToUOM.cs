@@ -10,5 +10,20 @@ namespace Migrations.SqlServer.Data.Migrations;
 [Migration("20250513144201_AddIsSystemBaseUnitToUOM")]
 public partial class AddIsSystemBaseUnitToUOM : Migration
 {
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<bool>(
+            name: "IsSystemBaseUnit",
+            table: "UOMs",
+            type: "bit",
+            nullable: false,
+            defaultValue: false);
+    }
 
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(
+            name: "IsSystemBaseUnit",
+            table: "UOMs");
+    }
 }

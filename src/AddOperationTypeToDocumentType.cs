@@ -11,5 +11,21 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250519141931_AddOperationTypeToDocumentType")]
     public partial class AddOperationTypeToDocumentType : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(
+                name: "OperationType",
+                table: "DocumentTypes",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "OperationType",
+                table: "DocumentTypes");
+        }
     }
 }

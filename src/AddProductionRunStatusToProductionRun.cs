@@ -12,5 +12,21 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250703120220_AddProductionRunStatusToProductionRun")]
     public partial class AddProductionRunStatusToProductionRun : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(
+                name: "ProductionRunStatus",
+                table: "ProductionRuns",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "ProductionRunStatus",
+                table: "ProductionRuns");
+        }
     }
 }

@@ -10,5 +10,61 @@ namespace Migrations.SqlServer.Data.Migrations
 {
     [DbContext(typeof(AppDbContext))]
     [Migration("20250521093811_InsertSupplierReturnIntoDocumentTypeTable")]
-    public partial class InsertSupplierReturnIntoDocumentTypeTable : Migration { }
+    public partial class InsertSupplierReturnIntoDocumentTypeTable : Migration
+    {
+        private static readonly Guid SupplierReturnId = new Guid("ccf6155b-39fe-4749-bd25-9419bc9d7d54");
+
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.InsertData(
+                table: "DocumentTypes",
+                columns: new[] { "Id", "Name" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)" },
+                values: new object[] { SupplierReturnId, "SupplierReturn" });
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DeleteData(
+                table: "DocumentTypes",
+                keyColumn: "Id",
+                keyColumnType: "uniqueidentifier",
+                keyValue: SupplierReturnId);
+        }
+
+        /// <summary>
+        /// Maps the seeded tables that AddHasAccumulatorToEggGrader updates; its Down runs against
+        /// this model, and its Up against the same tables, unchanged.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder) => BuildSeededTables(modelBuilder);
+
+        internal static void BuildSeededTables(ModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity("ConfigChangeLog", b =>
+                {
+                    b.Property<Guid>("Id")
+                        .HasColumnType("uniqueidentifier");
+
+                    b.Property<string>("EntityType")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("ConfigChangeLog");
+                });
+
+            modelBuilder.Entity("FcrTargets", b =>
+                {
+                    b.Property<Guid>("Id")
+                        .HasColumnType("uniqueidentifier");
+
+                    b.Property<double>("SpecificFCRTarget")
+                        .HasColumnType("float");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("FcrTargets");
+                });
+        }
+    }
 }
