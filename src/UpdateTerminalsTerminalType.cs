@@ -7,9 +7,9 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(AppDbContext))]
-    [Migration("20250404150350_UpdateTerminalsTerminalType")]
     /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250404150350_UpdateTerminalsTerminalType")]
     public partial class UpdateTerminalsTerminalType : Migration
     {
         /// <inheritdoc />
